@@ -44,13 +44,11 @@ namespace CppCLI {
         }
 
         public unsafe int GetStatus() {
-            System.Int32 result = Module1.no(this._native);
-            return result;
+            return Module1.no(this._native);
         }
         
         public unsafe int get_data() {
-            System.Int32 result = Module1.nn(this._native);
-            return result;
+            return Module1.nn(this._native);
         }
         
         public unsafe void set_data(int data) {
@@ -99,13 +97,11 @@ namespace CppCLI {
         }
 
         public unsafe int GetStatus() {
-            System.Int32 result = Module1.nl(this._native);
-            return result;
+            return Module1.nl(this._native);
         }
         
         public unsafe int get_data() {
-            System.Int32 result = Module1.nk(this._native);
-            return result;
+            return Module1.nk(this._native);
         }
         
         public unsafe void set_data(int data) {
@@ -148,13 +144,11 @@ namespace CppCLI {
         }
 
         public unsafe int GetStatus() {
-            System.Int32 result = Module1.ni(this._native);
-            return result;
+            return Module1.ni(this._native);
         }
         
         public unsafe int get_data() {
-            System.Int32 result = Module1.nh(this._native);
-            return result;
+            return Module1.nh(this._native);
         }
         
         public unsafe void set_data(int data) {
@@ -213,8 +207,7 @@ namespace CppCLI {
         }
 
         public unsafe int GetStatus() {
-            System.Int32 result = Module1.mz(this._native);
-            return result;
+            return Module1.mz(this._native);
         }
         
         public unsafe int @add(global::CppCLI.ClassA in_a, global::CppCLI.ClassB in_b, global::CppCLI.ClassC out_c) {
@@ -226,9 +219,8 @@ namespace CppCLI {
         }
         
         public unsafe global::CppCLI.ClassC @add(global::CppCLI.ClassA in_a, global::CppCLI.ClassB in_b) {
-            global::CppCLI.ClassC out_c = null;
             // The new ClassC is owned by the caller, who must dispose it.
-            out_c = new global::CppCLI.ClassC();
+            global::CppCLI.ClassC out_c = new global::CppCLI.ClassC();
             System.Int32 result = Module1.my(this._native, in_a.get_data(), in_b.get_data());
             out_c.set_data(result);
             return out_c;
@@ -245,16 +237,14 @@ namespace CppCLI {
         ///ARRAY OF INT
         ///</summary>
         public unsafe int @add(int* in_a, int n) {
-            System.Int32 result = Module1.my(this._native, in_a, n);
-            return result;
+            return Module1.my(this._native, in_a, n);
         }
 
         /// <summary>
         ///INT + INT
         ///</summary>
         public unsafe int @add(int in_a, int in_b) {
-            System.Int32 result = Module1.my(this._native, in_a, in_b);
-            return result;
+            return Module1.my(this._native, in_a, in_b);
         }
         
         public unsafe void print(string s) {
