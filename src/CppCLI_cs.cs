@@ -180,7 +180,7 @@ namespace CppCLI {
         public unsafe CppClass() {
             // Allocates 4 bytes straight from the native heap for the object. This size has to
             // match the native CppClass layout.
-            this._native = (global::CppClass*)Module1.@new(4u);
+            this._native = (global::CppClass*)Module1.@new((uint)sizeof(global::CppClass));
         }
         
         /// <summary>
